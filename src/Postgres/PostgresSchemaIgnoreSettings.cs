@@ -1,0 +1,9 @@
+namespace ZalriLio.Flyway.ComparisonCommandLine.Api.Postgres
+{
+    /// <summary>
+    /// The option is a string, not a bool, and defaults to "off".
+    /// </summary>
+    public sealed record PostgresSchemaIgnoreSettings(
+        string IgnoreNewlinesInTextObjects = "off"
+    );
+}

@@ -1,0 +1,6 @@
+namespace ZalriLio.Flyway.ComparisonCommandLine.Api;
+
+/// <summary>
+/// Summary of a snapshot generation operation.
+/// </summary>
+public sealed record SnapshotSummary;
