@@ -1,7 +1,7 @@
 #nullable enable
-using static ZalriLio.Flyway.ComparisonCommandLine.Api.ComparisonError.Codes;
+using static ZalriLio.Flyway.ComparisonCommandLine.Api.Dtos.ComparisonError.Codes;
 
-namespace ZalriLio.Flyway.ComparisonCommandLine.Api;
+namespace ZalriLio.Flyway.ComparisonCommandLine.Api.Dtos;
 
 /// <summary>
 /// THIS SHOULD BE KEPT WITH THE SAME SEMANTICS AS IN ERROR.JAVA

@@ -9,7 +9,7 @@ namespace ZalriLio.Flyway.ComparisonCommandLine.Api;
 /// </summary>
 /// <param name="Schemas">Schemas used to filter results. If not provided, defaults to the comparison layer (target or source).</param>
 [JsonConverter(typeof(ComparisonSourceJsonConverter))]
-public abstract record ComparisonSource(IReadOnlyCollection<string> Schemas)
+public abstract partial record ComparisonSource
 {
     /// <summary>
     /// Its serialized value is what Read matches to choose the concrete record, so each subclass

@@ -48,10 +48,14 @@ public record DatabaseSource(
     : ComparisonSource(Schemas)
 {
     public override ComparisonSourceType Type => ComparisonSourceType.Database;
+
+    public override ComparisonSource Copy() => this with { };
 }
 
 public record EmptySource(IReadOnlyCollection<string>? Schemas)
     : ComparisonSource(Schemas)
 {
     public override ComparisonSourceType Type => ComparisonSourceType.Empty;
+
+    public override ComparisonSource Copy() => this with { };
 }

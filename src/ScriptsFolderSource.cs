@@ -9,4 +9,7 @@ public record ScriptsFolderSource(string Path, IReadOnlyCollection<string> Schem
 {
     /// <inheritdoc />
     public override ComparisonSourceType Type => ComparisonSourceType.ScriptsFolder;
+
+    /// <inheritdoc />
+    public override ComparisonSource Copy() => this with { };
 }

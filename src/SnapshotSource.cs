@@ -9,4 +9,7 @@ public record SnapshotSource(string Path, IReadOnlyCollection<string> Schemas) :
 {
     /// <inheritdoc />
     public override ComparisonSourceType Type => ComparisonSourceType.Snapshot;
+
+    /// <inheritdoc />
+    public override ComparisonSource Copy() => this with { };
 }

@@ -21,7 +21,9 @@ public enum ComparisonSettingsPreset
 public enum ComparisonSourceType
 {
     Database,
-    Empty
+    Empty,
+    ScriptsFolder,
+    Snapshot
 }
 
 [JsonConverter(typeof(JsonStringEnumConverter))]
@@ -90,4 +92,20 @@ public enum ObjectToFilterChangeType
     Unchanged,
     Create,
     Alter
+}
+
+[JsonConverter(typeof(JsonStringEnumConverter))]
+public enum ComparisonDifferenceType
+{
+    OnlyInSource,
+    Different,
+    OnlyInTarget
+}
+
+[JsonConverter(typeof(JsonStringEnumConverter))]
+public enum QueryType
+{
+    Create,
+    Alter,
+    Drop
 }
