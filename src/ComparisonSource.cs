@@ -7,7 +7,6 @@ namespace ZalriLio.Flyway.ComparisonCommandLine.Api;
 /// <summary>
 /// Source from which to get a database schema
 /// </summary>
-/// <param name="Schemas">Schemas used to filter results. If not provided, defaults to the comparison layer (target or source).</param>
 [JsonConverter(typeof(ComparisonSourceJsonConverter))]
 public abstract partial record ComparisonSource
 {
