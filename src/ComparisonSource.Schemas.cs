@@ -10,5 +10,5 @@ public abstract partial record ComparisonSource
         this.Schemas = Schemas;
     }
     
-    virtual public IReadOnlyCollection<string>? Schemas { get; init; }
+    public virtual IReadOnlyCollection<string>? Schemas { get; init; }
 };

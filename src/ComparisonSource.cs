@@ -27,8 +27,8 @@ public sealed class ComparisonSourceJsonConverter : JsonConverter<ComparisonSour
     {
         // The reader is a struct, so this copy reads the tag ahead while the original stays at the
         // object start for the full read.
-        var reader2 = reader;
-        var tag = JsonSerializer.Deserialize<ComparisonSourceTag>(ref reader2, options);
+        var tagReader = reader;
+        var tag = JsonSerializer.Deserialize<ComparisonSourceTag>(ref tagReader, options);
 
         // A JSON null gives no tag and fails as undefined; any kind outside the four listed fails
         // as unrecognised.
