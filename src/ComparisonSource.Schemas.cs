@@ -11,4 +11,4 @@ public abstract partial record ComparisonSource
     }
     
     public virtual IReadOnlyCollection<string>? Schemas { get; init; }
-};
+}

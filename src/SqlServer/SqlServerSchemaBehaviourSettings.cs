@@ -3,8 +3,6 @@ using System.Collections.Immutable;
 #nullable enable
 namespace ZalriLio.Flyway.ComparisonCommandLine.Api.SqlServer;
 
-using Section = string;
-
 /// <summary>
 /// Five flags default to true: ConsiderNextFilegroupInPartitionSchemes, DecryptEncryptedObjects,
 /// IncludeDependencies, IncludeRoleExistenceChecks and IncludeSchemaExistenceChecks. The rest
